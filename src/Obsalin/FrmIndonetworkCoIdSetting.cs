@@ -136,7 +136,7 @@ namespace Obsalin
 
             PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
 
-            if (string.IsNullOrEmpty(cfg.Password) == false) Password.Text = cfg.Password.DecryptRSA("1");// 解密
+            if (string.IsNullOrEmpty(cfg.Password) == false) Password.Text = cfg.Password.DecryptRSA("");// 解密
 
             IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
             IntervalListMin.Text = cfg.IntervalListMin.ToString();
