@@ -23,7 +23,6 @@ namespace Obsalin
             InitializeComponent();
             Session = new AppSession(account.Code, account.Name, new AppSettings());
             TargetLimit.Value = Session.TargetLimit;
-            App.TranslateForms.Add(this);
         }
 
         private void BtnOptions_Click(object sender, EventArgs e)
