@@ -42,8 +42,9 @@ namespace Obsalin
             Session.TargetLimit = (int)TargetLimit.Value;
             var cfg = Session.Cfg;
             var url = SearchUrl.Text;
-            var blocked = cfg.FilterUrls.Split(",", StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToList();
-            var inits = cfg.FilterPhoneInitial.Split(",", StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToList();
+            List<string> Items(string list) => list.Split(",", StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToList();
+            var blocked = Items(cfg.FilterUrls);
+            var inits = Items(cfg.FilterPhoneInitial);
             var parser = new HtmlParser();
             int kept = 0;
             try
