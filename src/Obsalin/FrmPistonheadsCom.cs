@@ -143,16 +143,11 @@ namespace Obsalin
         }
 
         /// <summary>
-        /// Shows the session's leads, counters and log; from another thread through the form's own.
+        /// Shows the session's leads, counters and log.
         /// </summary>
         void ShowProgress()
         {
             if (IsDisposed) return;
-            if (InvokeRequired)
-            {
-                BeginInvoke((Action)ShowProgress);
-                return;
-            }
             Grid.DataSource = Session.Results.ToList();
             LblCount.Text = $"Insert: {Session.JmlInsert}   Update: {Session.JmlUpdate}   Ignored: {Session.JmlIgnored}";
             LstLog.DataSource = Session.Logs.ToList();
