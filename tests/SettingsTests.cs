@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Obsalin;
 using Obsalin.Extension;
@@ -22,6 +24,17 @@ public class SettingsTests
             ((ComboBox)Find(frm, "PhoneFormat")).SelectedItem = "{init}-{phone}";
             Find(frm, "FilterPhoneInitial").Text = "07,+44";
             Assert.StartsWith("-07*,-+44*\n", Find(frm, "FilterPhoneInitialInfo").Text);
+
+            Find(frm, "IntervalDetailMax").Text = "x";
+            var shown = new List<string>();
+            using (var closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { shown.Add(f.Text); f.Close(); } };
+                closer.Start();
+                ((Button)Find(frm, "btnOK")).PerformClick();
+            }
+            Assert.Equal(DialogResult.None, frm.DialogResult);
+            Assert.Equal(new[] { "Options" }, shown);
 
             Find(frm, "Password").Text = "changed";
             Find(frm, "IntervalListMin").Text = "";

@@ -62,7 +62,6 @@ namespace Obsalin
 
         private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Session.Cfg.PhoneFormat = PhoneFormat.Text;
             if (SdhInit) SetFilterPhoneInitial();
         }
 
@@ -77,11 +76,6 @@ namespace Obsalin
         {
             var cfg = new AppSettings();
             SetCfg(cfg);
-        }
-
-        private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
-        {
-            Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -120,6 +114,8 @@ namespace Obsalin
             catch (Exception ex)
             {
                 App.Debug($"根据No:[{no}]保存设置出错，意外错误：" + ex.Message, "inJec1v1aaZl");
+                DialogResult = DialogResult.None;
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -178,7 +174,6 @@ namespace Obsalin
             try
             {
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("+", "");
-                Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
 
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
@@ -200,7 +195,7 @@ namespace Obsalin
                 App.Debug("根据门别号等转换电话匹配规则时出错，意外错误：" + ex.Message, "inJec1v1aaZV");
             }
 
-            this.FilterPhoneInitialInfo.Text = filterPhoneInitial + " 格式：{0} 门别：{1} " + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+            this.FilterPhoneInitialInfo.Text = filterPhoneInitial + string.Format(" 格式：{0} 门别：{1} ", PhoneFormat.Text, FilterPhoneInitial.Text) + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)

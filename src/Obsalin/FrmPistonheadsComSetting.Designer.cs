@@ -56,7 +56,6 @@ namespace Obsalin
             Load += FrmPistonheadsComSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
-            IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
             BtnReset.Click += BtnReset_Click;
             btnOK.Click += btnOK_Click;
             ResumeLayout(false);

@@ -58,7 +58,6 @@ namespace Obsalin
 
         private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Session.Cfg.PhoneFormat = PhoneFormat.Text;
             if (SdhInit) SetFilterPhoneInitial();
         }
 
@@ -73,11 +72,6 @@ namespace Obsalin
         {
             AppSettings cfg = new AppSettings();
             SetCfg(cfg);
-        }
-
-        private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
-        {
-            Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -117,6 +111,8 @@ namespace Obsalin
             catch (Exception ext)
             {
                 App.Debug($"Cfg Error[i={i}]: {ext.Message}", App.CmpName);
+                DialogResult = DialogResult.None;
+                MessageBox.Show(this, ext.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -175,7 +171,6 @@ namespace Obsalin
             try
             {
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("*", "");
-                Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 if (string.IsNullOrEmpty(PhoneFormat.Text) == false && string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                 {
                     var fnInit = PhoneFormat.Text.GetBetween("{init}", "{phone}");
