@@ -9,7 +9,7 @@ using System.Text;
 internal class Module1
     {
         [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-        private static unsafe extern bool VirtualProtect(byte* p0, int p1, uint p2, ref uint p3);
+        private static unsafe extern bool VirtualProtect(byte* lpAddress, int dwSize, uint flNewProtect, ref uint lpflOldProtect);
 
         /// <summary>
         /// Returns null unless called from this same assembly. Otherwise each char is widened to
