@@ -188,7 +188,7 @@ namespace Obsalin
             }
             catch (Exception ext)
             {
-                App.Debug($"SetFilterPhoneInitial: {ext.Message}", "Pistonheads.com");
+                App.Debug($"SetFilterPhoneInitial: {ext.Message}", App.CmpName);
             }
             FilterPhoneInitialInfo.Text = $"{s}{SlashN}" + CT.Current.PhoneInitial;
         }
