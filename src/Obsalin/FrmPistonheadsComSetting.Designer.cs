@@ -6,8 +6,6 @@ namespace Obsalin
 {
     partial class FrmPistonheadsComSetting
     {
-        private const string SlashN = "\n";
-
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();

@@ -9,6 +9,7 @@ namespace Obsalin
     {
         AppSession Session;
         bool SdhInit = false;
+        const string SlashN = "\n";
 
         private System.ComponentModel.IContainer components = null;
         private UITabControl Tab1;
